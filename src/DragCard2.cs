@@ -86,7 +86,7 @@ public class DragCard2 : MonoBehaviour {
 
 		
 		
-		// Past the z = -2000 line the card counts as played. It is retagged "Player", its DragCard
+		// Past the z = -2000 line the card counts as played. It is retagged "Player", its DragCard2
 		// is swapped for TapHoldScaleUp, and its fuel cost is read.
 		if (Input.GetMouseButtonUp (0) && isSelected) {
 
@@ -98,7 +98,7 @@ public class DragCard2 : MonoBehaviour {
 				gameObject.tag = "Player";
 				
 				isSelected = false;
-				Destroy(GetComponent<DragCard>());
+				Destroy(GetComponent<DragCard2>());
 				gameObject.AddComponent<TapHoldScaleUp>();
 				
 				placeCost = gameObject.GetComponent<CardStats>().cardFuel;

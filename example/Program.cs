@@ -150,7 +150,7 @@ public static class Program
 {
     public static void Main()
     {
-        Application.persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".card-battle");
+        Application.persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile, Environment.SpecialFolderOption.DoNotVerify), ".card-battle");
         Engine.Logged += Console.WriteLine;
         Scenes.Register();
         Engine.LoadScene(0);

@@ -171,6 +171,7 @@ public static class Scenes
         zoom.Zoom2 = Switch("ZoomToggle2", false, zoom.ZoomCam2);
         GameObject board = Make("Board");
         board.tag = "Board";
+        board.transform.position = new Vector3(0f, -50f, 0f);
         board.transform.localScale = new Vector3(20000f, 1f, 24000f);
         board.AddComponent<BoxCollider>();
         board.AddComponent<Renderer>();

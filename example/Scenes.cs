@@ -277,7 +277,7 @@ public static class Scenes
     {
         Camera camera = MainCamera(new Vector3(0f, 5000f, 0f), 2000f);
         camera.gameObject.AddComponent<PinchToZoom>().triCamera = camera;
-        camera.gameObject.AddComponent<TapZoomMoveCam>();
+        camera.gameObject.AddComponent<TapZoomMoveCam>().endPoint = camera.transform.position;
         Make("KatalogController").AddComponent<KatalogController>();
     }
 

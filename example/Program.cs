@@ -41,6 +41,13 @@ public static class Host
         throw new ArgumentException("no method " + method + " on " + objectName);
     }
 
+    /// <summary>Opens the scene as the editor would and runs its first frame.</summary>
+    public static void Load(int scene)
+    {
+        Engine.LoadScene(scene);
+        Wait(FrameTime);
+    }
+
     public static void Toggle(string objectName)
     {
         Toggle toggle = Find(objectName).GetComponent<Toggle>();
@@ -190,7 +197,7 @@ public static class Program
             case "touch": Host.Touch(int.Parse(w[1])); break;
             case "pinch": Host.Pinch(F(w[1])); break;
             case "key": Host.Key(w[1]); break;
-            case "load": Engine.LoadScene(int.Parse(w[1])); break;
+            case "load": Host.Load(int.Parse(w[1])); break;
             case "add": Host.Add(w[1], w[2..]); break;
             case "show": Host.Show().ForEach(Console.WriteLine); break;
             default: Console.WriteLine("unknown command " + w[0]); break;

@@ -39,12 +39,7 @@ public abstract class Play : IDisposable
         Application.persistentDataPath = Application.persistentDataPath.StartsWith(folder) ? Path.Combine(Application.persistentDataPath, ".") : folder;
     }
 
-    /// <summary>Opens the scene and runs its first frame.</summary>
-    protected static void Load(int scene)
-    {
-        Engine.LoadScene(scene);
-        Host.Wait(Host.FrameTime);
-    }
+    protected static void Load(int scene) { Host.Load(scene); }
 
     protected static int Level { get { return Application.loadedLevel; } }
 

@@ -34,7 +34,7 @@ namespace UnityEngine
 
         public static bool quitRequested { get; internal set; }
 
-        public static int frameCount { get; private set; }
+        static int frameCount;
 
         internal static void Write(string line)
         {

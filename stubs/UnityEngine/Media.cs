@@ -58,11 +58,7 @@ namespace UnityEngine
         public bool enabled = true;
 
         /// <summary>The renderer's own material, made on first use.</summary>
-        public Material material
-        {
-            get { return instance ?? (instance = new Material()); }
-            set { instance = value; }
-        }
+        public Material material { get { return instance ?? (instance = new Material()); } }
     }
 
     public class SpriteRenderer : Renderer
@@ -107,15 +103,7 @@ namespace UnityEngine
     /// <summary>A web request that is only logged; it is done at once with no answer.</summary>
     public class WWW
     {
-        public readonly string url;
-        public bool isDone = true;
-        public string text = "";
-
-        public WWW(string url)
-        {
-            this.url = url;
-            Engine.Write("request: " + url);
-        }
+        public WWW(string url) { Engine.Write("request: " + url); }
 
         public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
     }

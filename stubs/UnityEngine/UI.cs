@@ -41,11 +41,11 @@ namespace UnityEngine.UI
 
     public struct ColorBlock
     {
-        public Color normalColor, highlightedColor, pressedColor, disabledColor;
+        public Color normalColor, highlightedColor;
 
         public static ColorBlock defaultColorBlock
         {
-            get { return new ColorBlock { normalColor = Color.white, highlightedColor = Color.white, pressedColor = Color.white, disabledColor = Color.white }; }
+            get { return new ColorBlock { normalColor = Color.white, highlightedColor = Color.white }; }
         }
     }
 

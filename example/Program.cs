@@ -27,9 +27,11 @@ public static class Host
         return go;
     }
 
-    /// <summary>What a UI button does: calls that public method on the named object's component.</summary>
+    /// <summary>What a UI button does: calls that public method on the named object's component; a button that is not interactable does nothing.</summary>
     public static void Click(string objectName, string method)
     {
+        Button button = Find(objectName).GetComponent<Button>();
+        if (button != null && !button.interactable) throw new ArgumentException(objectName + " is not interactable");
         foreach (MonoBehaviour script in Find(objectName).GetComponents<MonoBehaviour>())
         {
             MethodInfo call = script.GetType().GetMethod(method, System.Type.EmptyTypes);

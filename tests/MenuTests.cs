@@ -162,6 +162,10 @@ public class MenuTests : Play
         Assert.Equal(new Color(1f, 0f, 0f, 1f), second.colors.highlightedColor);
         Assert.Equal(Color.white, Get<Button>("Training").colors.normalColor);
 
+        Assert.Throws<System.ArgumentException>(() => Host.Click("Battle3", "GoBattle"));
+        Host.Wait(2f);
+        Assert.Equal(0, Count("sound: CashRegister"));
+        Assert.Equal(4, Level);
         Host.Click("Battle2", "GoBattle");
         Host.Click("Battle2", "GoBattle");
         Assert.Equal(1, Count("sound: CashRegister"));

@@ -30,9 +30,10 @@ public static class Host
     /// <summary>What a UI button does: calls that public method on the named object's component; a button that is not interactable does nothing.</summary>
     public static void Click(string objectName, string method)
     {
-        Button button = Find(objectName).GetComponent<Button>();
+        GameObject target = Find(objectName);
+        Button button = target.GetComponent<Button>();
         if (button != null && !button.interactable) throw new ArgumentException(objectName + " is not interactable");
-        foreach (MonoBehaviour script in Find(objectName).GetComponents<MonoBehaviour>())
+        foreach (MonoBehaviour script in target.GetComponents<MonoBehaviour>())
         {
             MethodInfo call = script.GetType().GetMethod(method, System.Type.EmptyTypes);
             if (call == null) continue;

@@ -142,7 +142,7 @@ public class BossCardStrike : MonoBehaviour {
 				// Each frame Lerp covers Time.deltaTime * duration of the remaining distance,
 				// about 0.24 at 60 fps with duration 15; on arrival the target switches back to
 				// startPoint.
-				if(!Mathf.Approximately(this.gameObject.transform.position.magnitude , endPoint.magnitude)){
+				if(Vector3.Distance(this.gameObject.transform.position, endPoint) >= 0.01f){
 					this.gameObject.transform.position = Vector3.Lerp(this.gameObject.transform.position, endPoint, Time.deltaTime * duration);
 				} 
 				else {
@@ -151,7 +151,7 @@ public class BossCardStrike : MonoBehaviour {
 			}
 			if(flag){
 				// Once back, the card snaps exactly onto startPoint and the animation stops.
-				if(Mathf.Approximately(this.gameObject.transform.position.magnitude, endPoint.magnitude) && endPoint == this.startPoint){
+				if(Vector3.Distance(this.gameObject.transform.position, endPoint) < 0.01f && endPoint == this.startPoint){
 					flag = false;
 					this.gameObject.transform.position = this.startPoint;
 				}

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class BossSceneController : MonoBehaviour {
 
+	static bool isStartedOnce;
+
 	// Use this for initialization
 	void Start () {
 		SavedVariables.Load();
@@ -11,12 +13,13 @@ public class BossSceneController : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// A five-finger touch reloads the current scene.
-		if (Input.touchCount == 5){
+		// A five-finger touch reloads the current scene, once while the fingers stay down.
+		if (Input.touchCount == 5 && isStartedOnce == false){
 			// Shows the mobile spinner while the next scene loads.
 			Handheld.StartActivityIndicator();
 			Application.LoadLevel(Application.loadedLevel);
 		}
+		isStartedOnce = Input.touchCount == 5;
 
 		if (Input.GetKeyDown (KeyCode.Escape))
 		{

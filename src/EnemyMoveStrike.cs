@@ -13,18 +13,17 @@ public class EnemyMoveStrike : MonoBehaviour
 
 	private void Update()
 	{
-		// The arrival test compares distances from the origin, so any point at the same radius as
-		// endP also counts as arrived.
-		if (this.flag && !Mathf.Approximately(base.gameObject.transform.position.magnitude, this.endP.magnitude))
+		// Arrival means the card stands on endP itself.
+		if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) >= 0.01f)
 		{
 			base.gameObject.transform.position = Vector3.Lerp(base.gameObject.transform.position, this.endP, Time.deltaTime * this.duration);
 		}
-		else if (this.flag && Mathf.Approximately(base.gameObject.transform.position.magnitude, this.endP.magnitude))
+		else if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) < 0.01f)
 		{
 			// On arrival the target flips back to the start, making the lunge a round trip.
 			this.endP = this.startP;
 		}
-		if (this.flag && Mathf.Approximately(base.gameObject.transform.position.magnitude, this.endP.magnitude) && this.endP == this.startP)
+		if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) < 0.01f && this.endP == this.startP)
 		{
 			this.flag = false;
 		}

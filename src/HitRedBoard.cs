@@ -12,6 +12,7 @@ public class HitRedBoard : MonoBehaviour
 	public float duration = 0.2f;
 	
 	public bool flag;
+	private float startTime;
 	
 	void Start()
 	{
@@ -24,8 +25,9 @@ public class HitRedBoard : MonoBehaviour
 	void Update()
 	{
 		if (flag) {
-			// Over 0.4 s with duration 0.2, t goes 0 to 1 and back to 0, so one full pulse plays.
-			float t = Mathf.PingPong(Time.time, duration) / duration;
+			// Over 0.4 s from the hit with duration 0.2, t goes 0 to 1 and back to 0, so one full
+			// pulse plays.
+			float t = Mathf.PingPong(Time.time - startTime, duration) / duration;
 			rend.material.color = Color.Lerp(currentColor, colorEnd, t);
 		}
 		
@@ -40,13 +42,15 @@ public class HitRedBoard : MonoBehaviour
 	IEnumerator GetRED()
 	{
 		
+		startTime = Time.time;
 		flag = true;
 		
 			
 		yield return new WaitForSeconds(0.4f);
 		
-		// The colour is not reset here. It stays wherever the last frame's lerp left it.
+		// The last frame's lerp may stop short of the base colour, so it is set back here.
 		flag = false;
+		rend.material.color = currentColor;
 		StopAllCoroutines();
 		
 		

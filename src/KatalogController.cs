@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class KatalogController : MonoBehaviour
 {
+	static bool isStartedOnce;
+
 	// Use this for initialization
 	void Start ()
 	{
@@ -18,14 +20,15 @@ public class KatalogController : MonoBehaviour
 
 		
 		
-		// Five touches at once reload this scene.
-		if(Input.touchCount ==5)
+		// Five touches at once reload this scene, once while they stay down.
+		if(Input.touchCount ==5 && isStartedOnce == false)
 		{
 			// The spinner is started before each load so something shows during the blocking
 			// LoadLevel.
 			Handheld.StartActivityIndicator();
 			Application.LoadLevel(Application.loadedLevel);
 		}
+		isStartedOnce = Input.touchCount == 5;
 
 		// Escape, which is the Android back button, returns to scene 1.
 		if(Input.GetKeyDown(KeyCode.Escape))

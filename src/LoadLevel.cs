@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class LoadLevel : MonoBehaviour {
 
-	public bool isStartedOnce;
+	public static bool isStartedOnce;
 
 	public Text gameIDText;
 
@@ -71,13 +71,14 @@ public class LoadLevel : MonoBehaviour {
 		  
 
 		
-		// Four touches reload the scene once. isStartedOnce stops a reload every frame while the
-		// fingers stay down.
+		// Four touches reload the scene once. isStartedOnce outlives the reload and stops a reload
+		// every frame while the fingers stay down.
 		if(Input.touchCount == 4 && isStartedOnce == false)
 		{
 			isStartedOnce = true;
 			Application.LoadLevel(Application.loadedLevel);
 		}
+		isStartedOnce = Input.touchCount == 4;
 
 	}
 	

@@ -38,6 +38,7 @@ public class TankRace : MonoBehaviour {
 	public string winnerTank;
 	public string winnerName;
 	public bool audioSilence;
+	private float silenceTime;
 
 	// Use this for initialization
 	private void Start () {
@@ -107,9 +108,8 @@ public class TankRace : MonoBehaviour {
         }
 
         if (audioSilence) {
-			// Time.time is seconds since launch, not since the finish, so the fade factor may
-			// already be at or above 1 and mute at once.
-			audio.volume = Mathf.Lerp (1f, 0f, 0.015f * Time.time);
+			// The fade counts from the moment the engines fall silent.
+			audio.volume = Mathf.Lerp (1f, 0f, 0.015f * (Time.time - silenceTime));
 
 		}
 
@@ -181,6 +181,7 @@ public class TankRace : MonoBehaviour {
             SavedVariables.SaveVariables();
         }
 		yield return new WaitForSeconds(6.5f);
+		silenceTime = Time.time;
 		audioSilence = true;
         exitPanel.SetActive(true);
         SavedVariables.SaveVariables();

@@ -83,9 +83,8 @@ public class TapToSelectAndMove : MonoBehaviour
             if (flag == true)
             {
                 // t = deltaTime * duration, so at 60 fps with 20 the object covers about a third
-                // of the remaining gap per frame. Arrival is judged by distance from the world
-                // origin, not by position.
-                if (!Mathf.Approximately(gameObject.transform.position.magnitude, endPoint.magnitude))
+                // of the remaining gap per frame, until it stands on endPoint.
+                if (Vector3.Distance(gameObject.transform.position, endPoint) >= 0.01f)
                 {
                     gameObject.transform.position = Vector3.Lerp(
                         this.gameObject.transform.position,
@@ -98,7 +97,7 @@ public class TapToSelectAndMove : MonoBehaviour
             if (flag == true)
             {
                 // On arrival, stopOnEnd blocks further movement until the object is tapped again.
-                if (Mathf.Approximately(gameObject.transform.position.magnitude, endPoint.magnitude))
+                if (Vector3.Distance(gameObject.transform.position, endPoint) < 0.01f)
                 {
                     flag = false;
                     stopOnEnd = true;

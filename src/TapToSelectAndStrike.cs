@@ -198,9 +198,8 @@ public class TapToSelectAndStrike : MonoBehaviour
             }
 
             if (flag) {
-                // Magnitudes are compared, not positions: arrival means "same distance from
-                // origin" as endPoint.
-                if (!Mathf.Approximately(gameObject.transform.position.magnitude, endPoint.magnitude))
+                // Arrival means the card stands on endPoint itself.
+                if (Vector3.Distance(gameObject.transform.position, endPoint) >= 0.01f)
                 {
                     gameObject.transform.position = Vector3.Lerp(gameObject.transform.position, endPoint, Time.deltaTime * duration);
                 }
@@ -212,7 +211,7 @@ public class TapToSelectAndStrike : MonoBehaviour
                 }
             }
             if (flag) {
-                if (Mathf.Approximately(gameObject.transform.position.magnitude, endPoint.magnitude) && endPoint == startPoint)
+                if (Vector3.Distance(gameObject.transform.position, endPoint) < 0.01f && endPoint == startPoint)
                 {
                     flag = false;
                 }

@@ -73,11 +73,12 @@ public class TrophyScale : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts 4.5 s after the call. Clips 1 and 2 play on the first run only. target_scale is not
-    /// restored here, so after a first run it stays at back_scale.
+    /// Starts 4.5 s after the call. Clips 1 and 2 play on the first run only. Each run grows toward
+    /// target_scale again.
     /// </summary>
     IEnumerator MakeBigger() {
         yield return new WaitForSeconds (4.5f);
+        target_scale = new Vector3(520f, 1, 700f);
         flag = true;
         if (isStartedOnce == false) {
             isStartedOnce = true;

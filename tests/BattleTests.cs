@@ -331,6 +331,21 @@ public class BattleTests : Play
     }
 
     [Fact]
+    public void AStrikeReachesATargetAsFarFromTheCentreAsTheStriker()
+    {
+        Load(2);
+        GameObject striker = Host.Add("Striker", "EnemyMoveStrike");
+        striker.transform.position = new Vector3(1000f, 200f, 1550f);
+        Host.Wait(Host.FrameTime);
+        striker.GetComponent<EnemyMoveStrike>().MoveStrike(new Vector3(-1000f, 0f, -1550f));
+        Host.Wait(0.3f);
+        Assert.InRange(striker.transform.position.z, -1551f, -1549f);
+        Host.Wait(1f);
+        Assert.False(striker.GetComponent<EnemyMoveStrike>().flag);
+        Assert.InRange(striker.transform.position.z, 1549f, 1551f);
+    }
+
+    [Fact]
     public void EnemyStrikersGoForProvokingPlayerCardsFirst()
     {
         Variables.turnTime = 1;
@@ -409,5 +424,6 @@ public class BattleTests : Play
         Assert.NotEqual(Color.white, GameObject.Find("Board").GetComponent<Renderer>().material.color);
         Host.Wait(0.4f);
         Assert.False(Get<HitRedBoard>("Board").flag);
+        Assert.InRange(GameObject.Find("Board").GetComponent<Renderer>().material.color.g, 0.99f, 1f);
     }
 }

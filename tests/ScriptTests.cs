@@ -91,6 +91,9 @@ public class ScriptTests : Play
         Assert.False(trophy.GetComponent<TrophyScale>().flag);
         Assert.InRange(trophy.transform.localScale.x, 359f, 361f);
         Assert.True(Count("sound: TrophyPop") >= 1);
+        trophy.GetComponent<TrophyScale>().ScaleUp();
+        Host.Wait(5f);
+        Assert.True(trophy.transform.localScale.x > 400f);
     }
 
     [Fact]
@@ -183,6 +186,11 @@ public class ScriptTests : Play
         Host.Wait(2f);
         Assert.InRange(unit.transform.position.x, 2200f, 2240f);
         Assert.Equal(150f, unit.transform.position.y);
+        Input.SetTouches(new Touch { position = new Vector2(1200f, 540f) });
+        Host.Wait(Host.FrameTime);
+        Input.SetTouches(new Touch { position = new Vector2(720f, 540f) });
+        Host.Wait(2f);
+        Assert.InRange(unit.transform.position.x, -2240f, -2200f);
 
         HandArrange arrange = Host.Add("Arranger", "HandArrange").GetComponent<HandArrange>();
         var hand = Enumerable.Range(0, 3).Select(i => new GameObject("Hand" + i) { tag = "PlayerHand" }).ToArray();

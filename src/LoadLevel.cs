@@ -75,7 +75,6 @@ public class LoadLevel : MonoBehaviour {
 		// every frame while the fingers stay down.
 		if(Input.touchCount == 4 && isStartedOnce == false)
 		{
-			isStartedOnce = true;
 			Application.LoadLevel(Application.loadedLevel);
 		}
 		isStartedOnce = Input.touchCount == 4;

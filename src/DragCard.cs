@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class DragCard : MonoBehaviour
@@ -6,56 +5,53 @@ public class DragCard : MonoBehaviour
 	private void Start()
 	{
 		Input.simulateMouseWithTouches = true;
-		this.current_scale = base.transform.localScale;
-		this.back_position = base.transform.position;
+		current_scale = transform.localScale;
+		back_position = transform.position;
 	}
 
 	private void Update()
 	{
-		GameObject gameObject = GameObject.Find("GameController");
-		this.fuelStat = gameObject.GetComponent<GameController>().currentFuelSupply;
-		this.placeCost = base.gameObject.GetComponent<CardStats>().cardFuel;
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Player");
-		float num = (float)array.Length;
+		GameObject gameController = GameObject.Find("GameController");
+		fuelStat = gameController.GetComponent<GameController>().currentFuelSupply;
+		placeCost = gameObject.GetComponent<CardStats>().cardFuel;
+		GameObject[] playerCards = GameObject.FindGameObjectsWithTag("Player");
 		// A drop places the card only when fewer than 7 cards are tagged Player, the card sits
 		// above z -1000 and the fuel covers its cost; each condition failing leaves it selected
 		// until another branch resets it.
-		if (num < 7f && Input.GetMouseButtonUp(0) && this.isSelected && base.transform.position.z > -1000f && this.fuelStat >= this.placeCost)
+		if (playerCards.Length < 7 && Input.GetMouseButtonUp(0) && isSelected && transform.position.z > -1000f && fuelStat >= placeCost)
 		{
-			base.transform.localScale = this.current_scale;
+			transform.localScale = current_scale;
 			// Height 150 is the resting height; dragging raises it to 300.
-			base.transform.position = new Vector3(base.transform.position.x, 150f, base.transform.position.z);
-			base.gameObject.tag = "Player";
-			this.isSelected = false;
+			transform.position = new Vector3(transform.position.x, 150f, transform.position.z);
+			gameObject.tag = "Player";
+			isSelected = false;
 			// Placing swaps behaviour: the card gains TapToSelectAndStrike and this component
 			// destroys itself, so it cannot be dragged again.
-			base.gameObject.AddComponent<TapToSelectAndStrike>();
-			GameObject gameObject2 = GameObject.Find("DeckController");
-			DeckController component = gameObject2.GetComponent<DeckController>();
-			component.ArrangeDeck();
-			component.ArrangeHand();
-			component.ArrangeEnemyHand();
-			GameController component2 = gameObject.GetComponent<GameController>();
-			component2.fuelUse(this.placeCost);
-			GameObject gameObject3 = UnityEngine.Object.Instantiate(Resources.Load("CardEnterSound", typeof(GameObject))) as GameObject;
-			UnityEngine.Object.Destroy(base.GetComponent<DragCard>());
+			gameObject.AddComponent<TapToSelectAndStrike>();
+			DeckController deckController = GameObject.Find("DeckController").GetComponent<DeckController>();
+			deckController.ArrangeDeck();
+			deckController.ArrangeHand();
+			deckController.ArrangeEnemyHand();
+			gameController.GetComponent<GameController>().fuelUse(placeCost);
+			Instantiate(Resources.Load("CardEnterSound", typeof(GameObject)));
+			Destroy(GetComponent<DragCard>());
 		}
 		// Dropping below z -1000 sends the card back to its hand slot, regardless of fuel.
-		if (Input.GetMouseButtonUp(0) && this.isSelected && base.transform.position.z < -1000f)
+		if (Input.GetMouseButtonUp(0) && isSelected && transform.position.z < -1000f)
 		{
-			base.transform.localScale = this.current_scale;
-			base.transform.position = this.back_position;
-			base.gameObject.tag = "PlayerHand";
-			this.isSelected = false;
+			transform.localScale = current_scale;
+			transform.position = back_position;
+			gameObject.tag = "PlayerHand";
+			isSelected = false;
 		}
 		// Not enough fuel also returns it; a full field with enough fuel and z above -1000 leaves
 		// it selected.
-		if (Input.GetMouseButtonUp(0) && this.isSelected && this.fuelStat < this.placeCost)
+		if (Input.GetMouseButtonUp(0) && isSelected && fuelStat < placeCost)
 		{
-			base.transform.localScale = this.current_scale;
-			base.transform.position = this.back_position;
-			base.gameObject.tag = "PlayerHand";
-			this.isSelected = false;
+			transform.localScale = current_scale;
+			transform.position = back_position;
+			gameObject.tag = "PlayerHand";
+			isSelected = false;
 		}
 	}
 
@@ -63,11 +59,11 @@ public class DragCard : MonoBehaviour
 	{
 		if (Input.GetMouseButton(0) && Variables.isPlayerTurn)
 		{
-			this.point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			base.transform.position = new Vector3(this.point.x, 300f, this.point.z);
+			point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			transform.position = new Vector3(point.x, 300f, point.z);
 			// Enlarged while dragged; every drop path restores current_scale.
-			base.transform.localScale = new Vector3(360f, 1f, 500f);
-			this.isSelected = true;
+			transform.localScale = new Vector3(360f, 1f, 500f);
+			isSelected = true;
 		}
 	}
 
@@ -75,8 +71,8 @@ public class DragCard : MonoBehaviour
 	{
 		if (Input.GetMouseButtonUp(0) && Variables.isPlayerTurn)
 		{
-			base.transform.localScale = this.current_scale;
-			base.transform.position = new Vector3(this.back_position.x, 150f, this.back_position.z);
+			transform.localScale = current_scale;
+			transform.position = new Vector3(back_position.x, 150f, back_position.z);
 		}
 	}
 

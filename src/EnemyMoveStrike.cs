@@ -1,49 +1,48 @@
-using System;
 using UnityEngine;
 
 public class EnemyMoveStrike : MonoBehaviour
 {
 	private void Start()
 	{
-		this.startPoint = base.gameObject.transform.position;
-		this.startP = this.startPoint;
-		this.moveUpCard = new Vector3(0f, 200f, 0f);
-		this.flag = false;
+		startPoint = gameObject.transform.position;
+		startP = startPoint;
+		moveUpCard = new Vector3(0f, 200f, 0f);
+		flag = false;
 	}
 
 	private void Update()
 	{
 		// Arrival means the card stands on endP itself.
-		if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) >= 0.01f)
+		if (flag && Vector3.Distance(gameObject.transform.position, endP) >= 0.01f)
 		{
-			base.gameObject.transform.position = Vector3.Lerp(base.gameObject.transform.position, this.endP, Time.deltaTime * this.duration);
+			gameObject.transform.position = Vector3.Lerp(gameObject.transform.position, endP, Time.deltaTime * duration);
 		}
-		else if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) < 0.01f)
+		else if (flag && Vector3.Distance(gameObject.transform.position, endP) < 0.01f)
 		{
 			// On arrival the target flips back to the start, making the lunge a round trip.
-			this.endP = this.startP;
+			endP = startP;
 		}
-		if (this.flag && Vector3.Distance(base.gameObject.transform.position, this.endP) < 0.01f && this.endP == this.startP)
+		if (flag && Vector3.Distance(gameObject.transform.position, endP) < 0.01f && endP == startP)
 		{
-			this.flag = false;
+			flag = false;
 		}
 	}
 
 	public void MoveStrike(Vector3 endPoint)
 	{
-		this.addTrail();
-		this.startP = base.gameObject.transform.position;
-		this.flag = true;
+		addTrail();
+		startP = gameObject.transform.position;
+		flag = true;
 		// The target is lifted 200 on y so the card passes above the one it strikes.
-		this.endP = endPoint + this.moveUpCard;
+		endP = endPoint + moveUpCard;
 	}
 
 	public void addTrail()
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Explos/Trail", typeof(GameObject))) as GameObject;
-		gameObject.transform.parent = base.transform;
+		GameObject trail = Instantiate(Resources.Load("Explos/Trail", typeof(GameObject))) as GameObject;
+		trail.transform.parent = transform;
 		// The trail is parented to the card, so it follows the lunge 300 below it.
-		gameObject.transform.localPosition = new Vector3(0f, -300f, 0f);
+		trail.transform.localPosition = new Vector3(0f, -300f, 0f);
 	}
 
 	public Vector3 startPoint;

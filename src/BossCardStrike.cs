@@ -165,7 +165,6 @@ public class BossCardStrike : MonoBehaviour {
 	/// </summary>
 	public void Naprawa(){
 		Vector3 move = new Vector3 (0f, 300f, 0f);
-		Vector3 moveHarpoonServ = endPoint+move; //wlatuje znikąd
 		Vector3 halfSize = Zadawacz.transform.position+move;
 		Quaternion currentRot = Quaternion.Euler(0f,0f,0f);
 		Zadawacz.Booster(0,servicePower);//index thery;

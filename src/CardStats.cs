@@ -324,7 +324,7 @@ public class CardStats : MonoBehaviour
 
 			if(Variables.isVibrationON == 1)
 			{
-			var deathSound = Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject))) as GameObject;
+			Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject)));
 			}
 
 			if(this.gameObject.tag == "Player")
@@ -332,7 +332,7 @@ public class CardStats : MonoBehaviour
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
 				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
-				var instan2 = Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
+				Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
 			}
 
 			if(this.gameObject.tag == "Enemy")
@@ -340,7 +340,7 @@ public class CardStats : MonoBehaviour
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
 				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
-				var instan2 = Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
+				Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
 			
 				Vector3 korektus2 = new Vector3(0F, 200, 0F);
 				Vector3 Upper2 = transform.position + korektus2;
@@ -377,18 +377,18 @@ public class CardStats : MonoBehaviour
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
 				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
-				var instan1 = Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-				var instan2 = Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
-				var instan3 = Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+				Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat);
+				Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
+				Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
 			}
 			if(this.gameObject.tag == "Enemy1")
 			{
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
 				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
-				var instan1 = Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-				var instan2 = Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
-				var instan3 = Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+				Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat);
+				Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
+				Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
 			}
 			
 			Destroy(this.gameObject);

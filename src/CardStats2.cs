@@ -222,7 +222,7 @@ public class CardStats2 : MonoBehaviour
 
         // A sound object is spawned for every destroyed card. It is not parented, so it outlives
         // the card.
-        GameObject deathSound = Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject))) as GameObject;
+        Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject)));
 
         // Ordinary cards leave a side-specific burn effect 200 units above: Burn1 for the player
         // side and Burn2 for the enemy side.
@@ -231,7 +231,7 @@ public class CardStats2 : MonoBehaviour
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
         }
 
         if (gameObject.tag == "Enemy")
@@ -239,7 +239,7 @@ public class CardStats2 : MonoBehaviour
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
         }
 
         // A boss card falling ends the match. GameOver receives true when the enemy boss
@@ -270,9 +270,9 @@ public class CardStats2 : MonoBehaviour
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan1 = Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan3 = Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
         }
 
         if (gameObject.tag == "Enemy1")
@@ -280,9 +280,9 @@ public class CardStats2 : MonoBehaviour
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan1 = Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan3 = Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
         }
 
         // Destroying the object also stops this coroutine, so nothing may follow this line.

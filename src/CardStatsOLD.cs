@@ -287,7 +287,7 @@ public class CardStatsOLD : MonoBehaviour
                 Vector3 position = new Vector3(0, 300, 0);
                 Vector3 FinalPosition = this.gameObject.transform.position + position;
                 Quaternion rotation = Quaternion.identity;
-                GameObject instan = Instantiate(Resources.Load("Explos/Fire1", typeof(GameObject)), FinalPosition, rotation) as GameObject;
+                Instantiate(Resources.Load("Explos/Fire1", typeof(GameObject)), FinalPosition, rotation);
             }
         }
     }
@@ -321,7 +321,7 @@ public class CardStatsOLD : MonoBehaviour
         Quaternion exploRot = Quaternion.identity;
         Instantiate(Explo1, exploPos, exploRot);
 
-        GameObject deathSound = Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject))) as GameObject;
+        Instantiate(Resources.Load("Sounds/RandomDeathSound", typeof(GameObject)));
 
 
 
@@ -330,14 +330,14 @@ public class CardStatsOLD : MonoBehaviour
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
         }
         if (this.gameObject.tag == "Enemy")
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
         }
 
 
@@ -367,18 +367,18 @@ public class CardStatsOLD : MonoBehaviour
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan1 = Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan3 = Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
         }
         if (this.gameObject.tag == "Enemy1")
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
             Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
-            GameObject instan1 = Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan2 = Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat) as GameObject;
-            GameObject instan3 = Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat) as GameObject;
+            Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
+            Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
         }
 
 

@@ -453,53 +453,53 @@ public class DeckController : MonoBehaviour
 
         if (randomTable == 1)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable1", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable1", typeof(GameObject)));
         }
         if (randomTable == 2)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable2", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable2", typeof(GameObject)));
         }
         if (randomTable == 3)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable3", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable3", typeof(GameObject)));
         }
         if (randomTable == 4)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable4", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable4", typeof(GameObject)));
         }
         if (randomTable == 5)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable5", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable5", typeof(GameObject)));
         }
         if (randomTable == 6)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable6", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable6", typeof(GameObject)));
         }
         if (randomTable == 7)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable7", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable7", typeof(GameObject)));
         }
         if (randomTable == 8)
         {
             // Roll 8 loads the asset named PlaneTable81. TableLoad handles both 8 and 81 as stored
             // numbers.
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable81", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable81", typeof(GameObject)));
         }
         if (randomTable == 9)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable9", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable9", typeof(GameObject)));
         }
         if (randomTable == 10)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable10", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable10", typeof(GameObject)));
         }
         if (randomTable == 11)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable11", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable11", typeof(GameObject)));
         }
         if (randomTable == 12)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable12", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable12", typeof(GameObject)));
         }
 
         // This persists the current values of Variables. Nothing in this method writes the rolled
@@ -515,55 +515,55 @@ public class DeckController : MonoBehaviour
     {
         if (Variables.tableNumber == 1)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable1", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable1", typeof(GameObject)));
         }
         if (Variables.tableNumber == 2)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable2", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable2", typeof(GameObject)));
         }
         if (Variables.tableNumber == 3)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable3", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable3", typeof(GameObject)));
         }
         if (Variables.tableNumber == 4)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable4", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable4", typeof(GameObject)));
         }
         if (Variables.tableNumber == 5)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable5", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable5", typeof(GameObject)));
         }
         if (Variables.tableNumber == 6)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable6", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable6", typeof(GameObject)));
         }
         if (Variables.tableNumber == 7)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable7", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable7", typeof(GameObject)));
         }
         if (Variables.tableNumber == 8)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable8", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable8", typeof(GameObject)));
         }
         if (Variables.tableNumber == 81)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable81", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable81", typeof(GameObject)));
         }
         if (Variables.tableNumber == 9)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable9", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable9", typeof(GameObject)));
         }
         if (Variables.tableNumber == 10)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable10", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable10", typeof(GameObject)));
         }
         if (Variables.tableNumber == 11)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable11", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable11", typeof(GameObject)));
         }
         if (Variables.tableNumber == 12)
         {
-            GameObject plTable = Instantiate(Resources.Load("TablesPlanes/PlaneTable12", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("TablesPlanes/PlaneTable12", typeof(GameObject)));
         }
 
         SavedVariables.SaveVariables();

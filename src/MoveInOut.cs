@@ -52,9 +52,8 @@ public class MoveInOut : MonoBehaviour {
 
 	public void RunSparks(){
 
-		GameObject clone;
 		// The loaded prefab must exist under Resources at this path or the instantiate fails.
-		clone = Instantiate(Resources.Load("Explos/TrophySparks", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Explos/TrophySparks", typeof(GameObject)));
 		
 	}
 }

@@ -234,7 +234,6 @@ public class TapToSelectAndStrike : MonoBehaviour
     public void Naprawa () {
 
         Vector3 addHex = new Vector3(0, 300, 0);
-        Vector3 repairPos = endPoint + addHex;
         Vector3 repairPos2 = Zadawacz.transform.position + addHex;
 
         Quaternion explosionRot = Quaternion.Euler(0, 0, 0);
@@ -242,17 +241,17 @@ public class TapToSelectAndStrike : MonoBehaviour
         // The booster's stats go to the ally; this card is then destroyed.
         Zadawacz.Booster(atakPower,defencePower);
 
-        GameObject shot = Instantiate(Resources.Load("Explos/ServiceBooster", typeof(GameObject)),repairPos2, explosionRot) as GameObject;
-        GameObject boom = Instantiate(Resources.Load("Explos/Destruction1", typeof(GameObject)), transform.position, transform.rotation) as GameObject;
+        Instantiate(Resources.Load("Explos/ServiceBooster", typeof(GameObject)),repairPos2, explosionRot);
+        Instantiate(Resources.Load("Explos/Destruction1", typeof(GameObject)), transform.position, transform.rotation);
 
         if (Variables.enemyDeckName != "SEA")
         {
-            GameObject sound2 = Instantiate(Resources.Load("Sounds/BoosterSound3", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("Sounds/BoosterSound3", typeof(GameObject)));
         }
 
          if (Variables.enemyDeckName == "SEA")
         {
-            GameObject sound2 = Instantiate(Resources.Load("Sounds/BoosterSoundSEAPL", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("Sounds/BoosterSoundSEAPL", typeof(GameObject)));
         }
 
         Destroy(gameObject);
@@ -293,15 +292,15 @@ public class TapToSelectAndStrike : MonoBehaviour
 
             if (shot == 1)
             {
-                GameObject sound1 = Instantiate(Resources.Load("ShotSound1", typeof(GameObject))) as GameObject;
+                Instantiate(Resources.Load("ShotSound1", typeof(GameObject)));
             }
 
             if (shot == 2)
             {
-                GameObject sound1 = Instantiate(Resources.Load("ShotSound2", typeof(GameObject))) as GameObject;
+                Instantiate(Resources.Load("ShotSound2", typeof(GameObject)));
             }
 
-            GameObject explosion = Instantiate(Resources.Load("Explos/Strike1", typeof(GameObject)), addendPoint, explosionRot) as GameObject;
+            Instantiate(Resources.Load("Explos/Strike1", typeof(GameObject)), addendPoint, explosionRot);
             GameObject camera = GameObject.Find("MainCamera");
             HitShakeCamera hitShakeCamera = camera.GetComponent<HitShakeCamera>();
                hitShakeCamera.ShakeCamera(atakPower);
@@ -326,25 +325,25 @@ public class TapToSelectAndStrike : MonoBehaviour
 
         if (shot == 1)
         {
-            GameObject sound1 = Instantiate(Resources.Load("ShotSound1", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("ShotSound1", typeof(GameObject)));
         }
 
         if (shot == 2)
         {
-            GameObject sound1 = Instantiate(Resources.Load("ShotSound2", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("ShotSound2", typeof(GameObject)));
         }
 
         if (shot == 3)
         {
-            GameObject sound1 = Instantiate(Resources.Load("ShotSound3", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("ShotSound3", typeof(GameObject)));
         }
 
         if (shot == 4)
         {
-            GameObject sound1 = Instantiate(Resources.Load("ShotSound4", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("ShotSound4", typeof(GameObject)));
         }
 
-        GameObject explosion = Instantiate(Resources.Load("Explos/Strike1", typeof(GameObject)), addendPoint, explosionRot) as GameObject;
+        Instantiate(Resources.Load("Explos/Strike1", typeof(GameObject)), addendPoint, explosionRot);
 
         if (Zadawacz.tag == "Enemy1") {
             GameObject camera = GameObject.Find("MainCamera");
@@ -358,7 +357,7 @@ public class TapToSelectAndStrike : MonoBehaviour
         // The gag sound plays when the enemy survives and this card is destroyed, and only when
         // vibration is enabled.
         if (defenceEnemy > atakPower && atakEnemy >= defencePower && Variables.isVibrationON == 1) {
-            GameObject smiech = Instantiate(Resources.Load("Sounds/Smiechy", typeof(GameObject))) as GameObject;
+            Instantiate(Resources.Load("Sounds/Smiechy", typeof(GameObject)));
 
         }   
     

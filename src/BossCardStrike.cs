@@ -114,8 +114,8 @@ public class BossCardStrike : MonoBehaviour {
 						defenceEnemy = hit.collider.gameObject.GetComponent<CardStats>().cardDefence;//deffence przeciwnika
 						Zadawacz = hit.collider.gameObject.GetComponent<CardStats>();
 						GameObject game = GameObject.Find("GameController");
-						GameController controle = game.GetComponent<GameController>();
-						controle.fuelUse(serviceCost);
+						GameController gameController = game.GetComponent<GameController>();
+						gameController.fuelUse(serviceCost);
 						Naprawa();
 					}
 					if (hit.collider.gameObject.tag=="Enemy" || hit.collider.gameObject.tag == "Enemy1"){
@@ -131,8 +131,8 @@ public class BossCardStrike : MonoBehaviour {
 							defenceEnemy = hit.collider.gameObject.GetComponent<CardStats>().cardDefence;//deffence przeciwnika
 							Zadawacz = hit.collider.gameObject.GetComponent<CardStats>();
 							GameObject game = GameObject.Find("GameController");
-							GameController controle = game.GetComponent<GameController>();
-							controle.fuelUse(strikeCost);
+							GameController gameController = game.GetComponent<GameController>();
+							gameController.fuelUse(strikeCost);
 							Uderzenie();
 						}
 					}
@@ -165,12 +165,12 @@ public class BossCardStrike : MonoBehaviour {
 	/// </summary>
 	public void Naprawa(){
 		Vector3 move = new Vector3 (0f, 300f, 0f);
-		Vector3 halfSize = Zadawacz.transform.position+move;
+		Vector3 repairPos = Zadawacz.transform.position+move;
 		Quaternion currentRot = Quaternion.Euler(0f,0f,0f);
 		Zadawacz.Booster(0,servicePower);//index thery;
 		// isStrike stays false until something else sets it, so the card acts once.
 		this.gameObject.GetComponent<CardStats>().isStrike = false;//odnowienie
-		Instantiate(Resources.Load("Explos/ServiceBoss", typeof(GameObject)), halfSize, currentRot);
+		Instantiate(Resources.Load("Explos/ServiceBoss", typeof(GameObject)), repairPos, currentRot);
 		Instantiate(Resources.Load("Explos/Destruction1", typeof(GameObject)), transform.position, transform.rotation);//wybuch
 		if (Variables.enemyDeckName != "SEA"){
 			Instantiate(Resources.Load("Sounds/BoosterSound3", typeof (GameObject)));
@@ -248,8 +248,8 @@ public class BossCardStrike : MonoBehaviour {
 		GameObject[] gameControlLocal;
 		gameControlLocal = GameObject.FindGameObjectsWithTag("GameController");
 		if (gameControlLocal[0].gameObject.GetComponent<GameController>().currentFuelSupply >= 2 && playerCardsCount<7){
-			GameObject deckContro = GameObject.Find("DeckController");
-			DeckController controller = deckContro.GetComponent<DeckController>();
+			GameObject deckControllerObject = GameObject.Find("DeckController");
+			DeckController controller = deckControllerObject.GetComponent<DeckController>();
 			controller.SpawnPlayerBossSpecial(1,2,1,1);
 			// Fuel is taken by writing the field directly, not through fuelUse.
 			gameControlLocal[0].gameObject.GetComponent<GameController>().currentFuelSupply -= 2;

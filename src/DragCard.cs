@@ -84,7 +84,7 @@ public class DragCard : MonoBehaviour
 
 	public bool stopOnEnd;
 
-	private GameObject[] getCount1;
+	private GameObject[] cards;
 
 	public float count1;
 

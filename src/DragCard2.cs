@@ -20,7 +20,7 @@ public class DragCard2 : MonoBehaviour {
 	public float ZMin = -10000;
 	public float ZMax = 10000;
 
-	private GameObject[] getCount1;
+	private GameObject[] cards;
 	public float count1;
 	public int cardSize = 2000;
 	private Vector3 current_scale;

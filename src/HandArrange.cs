@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class HandArrange : MonoBehaviour {
 
-	private GameObject[] getCount1;
+	private GameObject[] cards;
 	public float count1;
 	public int cardSize = 2000;
 
@@ -22,65 +22,65 @@ public class HandArrange : MonoBehaviour {
 
 	public void ArrangeHand()
 	{
-		getCount1 = GameObject.FindGameObjectsWithTag ("PlayerHand");
-		count1 = getCount1.Length;
-		int i2 = 0;
+		cards = GameObject.FindGameObjectsWithTag ("PlayerHand");
+		count1 = cards.Length;
+		int i = 0;
 		
 		// The spacing follows the order FindGameObjectsWithTag returns, not any card order.
-		foreach(GameObject enemy1 in getCount1)
+		foreach(GameObject card in cards)
 		{
-			Vector3 position = enemy1.transform.position;
+			Vector3 position = card.transform.position;
 			// Centring: for 3 cards of 2000, x = -2000, 0, 2000. A single card goes to 0.
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i2 * cardSize;
-			enemy1.transform.position = position;
-			i2++;
+			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
+			card.transform.position = position;
+			i++;
 		}
 	}
 
 	public void ArrangeDeck()
 	{
-		getCount1 = GameObject.FindGameObjectsWithTag ("Player");
-		count1 = getCount1.Length;
-		int i2 = 0;
+		cards = GameObject.FindGameObjectsWithTag ("Player");
+		count1 = cards.Length;
+		int i = 0;
 		
-		foreach(GameObject enemy1 in getCount1)
+		foreach(GameObject card in cards)
 		{
-			Vector3 position = enemy1.transform.position;
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i2 * cardSize;
+			Vector3 position = card.transform.position;
+			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
 			// Played cards go on the player row at z = -1550.
 			position.z = -1550;
-			enemy1.transform.position = position;
+			card.transform.position = position;
 
 		
 			
 		
 			// Every "Player" card needs a TapToSelectAndStrike component. This line also resets
 			// its home point to the new slot.
-			enemy1.gameObject.GetComponent<TapToSelectAndStrike>().startPoint = position;
+			card.gameObject.GetComponent<TapToSelectAndStrike>().startPoint = position;
 
 			
 			
 			
 			
-			i2++;
+			i++;
 		}
 		
 	}
 	
 	public void ArrangeDeckEnemy()
 	{
-		getCount1 = GameObject.FindGameObjectsWithTag ("Enemy");
-		count1 = getCount1.Length;
-		int i2 = 0;
+		cards = GameObject.FindGameObjectsWithTag ("Enemy");
+		count1 = cards.Length;
+		int i = 0;
 		
-		foreach(GameObject enemy1 in getCount1)
+		foreach(GameObject card in cards)
 		{
-			Vector3 position = enemy1.transform.position;
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i2 * cardSize;
+			Vector3 position = card.transform.position;
+			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
 			// Enemy cards are mirrored onto the row at z = +1550.
 			position.z = 1550;
-			enemy1.transform.position = position;
-			i2++;
+			card.transform.position = position;
+			i++;
 		}
 	}
 }

@@ -51,12 +51,12 @@ public class SpawnPrefabByList : MonoBehaviour
         // Each extra card would sit 2000 units right of the last, starting at x = -2000.
         for (int i = 0; i < 1; i++) // Ile Kart Gracza
         {
-            float xrotaioon = -2000 + (i * 2000);
-            float ztransPozition = -1550f;
-            Vector3 posision = new Vector3(xrotaioon, 100f, ztransPozition);
-            Quaternion rotaioon = Quaternion.Euler(0f, 180f, 0f);
+            float xPosition = -2000 + (i * 2000);
+            float zPosition = -1550f;
+            Vector3 position = new Vector3(xPosition, 100f, zPosition);
+            Quaternion rotation = Quaternion.Euler(0f, 180f, 0f);
             // Instantiated after the shuffle, so the dealt card is random.
-            newCardP = Instantiate(playerDeck[i], posision, rotaioon) as GameObject;
+            newCardP = Instantiate(playerDeck[i], position, rotation) as GameObject;
             newCardP.gameObject.AddComponent<TapToSelectAndStrike>();
         }
  
@@ -66,13 +66,13 @@ public class SpawnPrefabByList : MonoBehaviour
  
         for (int i = 0; i < 1; i++) // Ile Kart Przeciwnika
         {
-            float xrotaioonE = -2000 + (i * 2000);
-            float ztransPozitionE = 1550f;
+            float xPositionE = -2000 + (i * 2000);
+            float zPositionE = 1550f;
             // Placed at z = +1550 and y = 0, across the table from the player card at z = -1550
             // and y = 100.
-            Vector3 posisionE = new Vector3(xrotaioonE, 0f, ztransPozitionE);
-            Quaternion rotaioonE = Quaternion.Euler(0f, 180f, 0f);
-            newCardE = Instantiate(enemyDeck[i], posisionE, rotaioonE) as GameObject;
+            Vector3 positionE = new Vector3(xPositionE, 0f, zPositionE);
+            Quaternion rotationE = Quaternion.Euler(0f, 180f, 0f);
+            newCardE = Instantiate(enemyDeck[i], positionE, rotationE) as GameObject;
         }
     }
  

@@ -12,8 +12,8 @@ public class SpriteChanger : MonoBehaviour
     /// </summary>
     void Start()
     {
-        string cardName = transform.parent.gameObject.tag;
-        if (cardName == "EnemyHand" || cardName == "Enemy")
+        string parentTag = transform.parent.gameObject.tag;
+        if (parentTag == "EnemyHand" || parentTag == "Enemy")
         {
             if (transform.parent.gameObject.GetComponent<CardStats>().cardPower >= 6 && transform.parent.gameObject.GetComponent<CardStats>().cardDefence >= 6)
             {
@@ -26,7 +26,7 @@ public class SpriteChanger : MonoBehaviour
         }
         if (transform.parent.gameObject.GetComponent<CardStats>().isBossSpecial == true)
         {
-            if (cardName == "Player" || cardName == "PlayerHand")
+            if (parentTag == "Player" || parentTag == "PlayerHand")
             {
                 GetComponent<SpriteRenderer>().sprite = sprit2;
             }

@@ -10,10 +10,10 @@ public class SpriteChooser : MonoBehaviour {
 		
 		// Requires a parent carrying a CardStats component; both lookups throw before any tag
 		// check if the card is unparented.
-		string getParent = transform.parent.gameObject.tag;
+		string parentTag = transform.parent.gameObject.tag;
         bool getIsBoss = transform.parent.gameObject.GetComponent<CardStats>().isBossSpecial;
 
-        if (getParent == "EnemyHand" || getParent == "Enemy") {
+        if (parentTag == "EnemyHand" || parentTag == "Enemy") {
             int cardPower = transform.parent.gameObject.GetComponent<CardStats>().cardPower;
             int cardDefence = transform.parent.gameObject.GetComponent<CardStats>().cardDefence;
 
@@ -30,7 +30,7 @@ public class SpriteChooser : MonoBehaviour {
         }
 
         // Parents with any other tag keep whatever sprite the renderer already had.
-        if (getParent == "Player" || getParent == "PlayerHand") {
+        if (parentTag == "Player" || parentTag == "PlayerHand") {
             int cardPower = transform.parent.gameObject.GetComponent<CardStats>().cardPower;
             int cardDefence = transform.parent.gameObject.GetComponent<CardStats>().cardDefence;
 

@@ -234,14 +234,14 @@ public class TapToSelectAndStrike : MonoBehaviour
     public void Naprawa () {
 
         Vector3 addHex = new Vector3(0, 300, 0);
-        Vector3 repairPos2 = Zadawacz.transform.position + addHex;
+        Vector3 repairPos = Zadawacz.transform.position + addHex;
 
         Quaternion explosionRot = Quaternion.Euler(0, 0, 0);
 
         // The booster's stats go to the ally; this card is then destroyed.
         Zadawacz.Booster(atakPower,defencePower);
 
-        Instantiate(Resources.Load("Explos/ServiceBooster", typeof(GameObject)),repairPos2, explosionRot);
+        Instantiate(Resources.Load("Explos/ServiceBooster", typeof(GameObject)),repairPos, explosionRot);
         Instantiate(Resources.Load("Explos/Destruction1", typeof(GameObject)), transform.position, transform.rotation);
 
         if (Variables.enemyDeckName != "SEA")

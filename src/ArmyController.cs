@@ -39,16 +39,16 @@ public class ArmyController : MonoBehaviour {
 		}
 		// The battle matching the reached stage is shown red, also while highlighted.
 		if (currentCampaignBattle== Variables.currentCampaignStage){//current battle
-			ColorBlock colorss = this.gameObject.GetComponent<Button>().colors;
-			colorss.normalColor = new Color(1f,0f,0f,1f);
-			colorss.highlightedColor = new Color(1f,0f,0f,1f);
-			this.gameObject.GetComponent<Button>().colors = colorss;
+			ColorBlock colors = this.gameObject.GetComponent<Button>().colors;
+			colors.normalColor = new Color(1f,0f,0f,1f);
+			colors.highlightedColor = new Color(1f,0f,0f,1f);
+			this.gameObject.GetComponent<Button>().colors = colors;
 		}
 		// Earlier battles turn green; battle 0 keeps the default colours.
 		if (currentCampaignBattle< Variables.currentCampaignStage && currentCampaignBattle > 0){
-			ColorBlock colorsss = this.gameObject.GetComponent<Button>().colors;
-			colorsss.normalColor = new Color(0f,1f,0f,1f);
-			this.gameObject.GetComponent<Button>().colors = colorsss;
+			ColorBlock colors = this.gameObject.GetComponent<Button>().colors;
+			colors.normalColor = new Color(0f,1f,0f,1f);
+			this.gameObject.GetComponent<Button>().colors = colors;
 		}
 		// Delay before the scene loads, so the whole cash sound is heard.
 		wait = audioClip1.length;//duration of cash sound
@@ -83,9 +83,9 @@ public class ArmyController : MonoBehaviour {
 		}
 		if (Variables.currentGameType=="Network"){
 			SavedVariables.SaveVariables();
-			GameObject lp = GameObject.Find("IndexController");
-			LoadLevel lvlindex = lp.GetComponent<LoadLevel>();
-			lvlindex.startSearch();
+			GameObject indexController = GameObject.Find("IndexController");
+			LoadLevel loadLevel = indexController.GetComponent<LoadLevel>();
+			loadLevel.startSearch();
 		}
 		if (Variables.currentGameType=="Training"){
 			Handheld.StartActivityIndicator();

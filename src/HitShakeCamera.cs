@@ -57,10 +57,10 @@ public class HitShakeCamera : MonoBehaviour {
 	
 	public void ShakeCamera(int hitPower){
 
-		GameObject o = GameObject.Find ("MainCamera");
-		ViewZoom z = o.GetComponent<ViewZoom>();
+		GameObject mainCamera = GameObject.Find ("MainCamera");
+		ViewZoom viewZoom = mainCamera.GetComponent<ViewZoom>();
 
-		z.ZoomCam();
+		viewZoom.ZoomCam();
 		
 		StartCoroutine(ShakeOFF(hitPower));
 	}

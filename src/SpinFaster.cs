@@ -4,7 +4,7 @@ public class SpinFaster : MonoBehaviour
 {
 	public float speed = 10f;
 
-	private bool ccc;
+	private bool isSpeedingUp;
 	
 	void Start()
 	{
@@ -16,19 +16,19 @@ public class SpinFaster : MonoBehaviour
 	{
 		if (Variables.isSearching) {
 			
-			if (!ccc) {
+			if (!isSpeedingUp) {
 				// Speed swings between about -400 and 400 at 150 per second, so one full sweep
 				// takes about 5.3 seconds.
 				speed -= Time.deltaTime * 150f;
 			}		
-			if (ccc) {
+			if (isSpeedingUp) {
 				speed += Time.deltaTime * 150f;
 			}		
 			if (speed > 400) {
-				ccc = false;
+				isSpeedingUp = false;
 			}		
 			if (speed < -400) {
-				ccc = true;
+				isSpeedingUp = true;
 			}
 			
 			if (spin) {

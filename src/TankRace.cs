@@ -84,8 +84,8 @@ public class TankRace : MonoBehaviour {
             Application.LoadLevel(3);
         }
 
-        GameObject[] playa = GameObject.FindGameObjectsWithTag("Player");
-        foreach (GameObject tank in playa)
+        GameObject[] racers = GameObject.FindGameObjectsWithTag("Player");
+        foreach (GameObject tank in racers)
         {
             // The finish line is x = -450. Once isRaceFinshed is set, no later tank can overwrite
             // the winner or start the coroutine again.

@@ -17,9 +17,9 @@ public class TimeText : MonoBehaviour
 	{
 		// totalGameTime is in seconds, so 125.7 shows as 2:05. Minutes are unpadded, and seconds
 		// always take two digits.
-		int minintes = Mathf.FloorToInt(Variables.totalGameTime / 60F);
-		int seconds = Mathf.FloorToInt(Variables.totalGameTime - minintes*60);
-		niceTime = string.Format("{0:0}:{1:00}", minintes, seconds);
+		int minutes = Mathf.FloorToInt(Variables.totalGameTime / 60F);
+		int seconds = Mathf.FloorToInt(Variables.totalGameTime - minutes*60);
+		niceTime = string.Format("{0:0}:{1:00}", minutes, seconds);
 		
 		showTimeText.text = niceTime + "";
 	}

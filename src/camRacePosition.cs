@@ -24,13 +24,13 @@ public class camRacePosition : MonoBehaviour {
         foreach (GameObject tank in result)
         {
 
-            Vector3 test = tank.gameObject.transform.position;
+            Vector3 tankPosition = tank.gameObject.transform.position;
 
             // The leader is the tank with the lowest x; the tracked target only moves forward,
             // never back.
-            if (test.x < firstPosition.x){
+            if (tankPosition.x < firstPosition.x){
                 RaceSpeed = tank.gameObject.GetComponent<RaceEngine>().RaceSpeed;
-                firstPosition.x = test.x;
+                firstPosition.x = tankPosition.x;
             }
 
         }

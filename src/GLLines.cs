@@ -11,7 +11,7 @@ public class GLLines : MonoBehaviour
 	void OnPostRender()
 	{
 		// Nothing is drawn without a material, because SetPass supplies the shader.
-		if(!(bool)mat) {
+		if(!mat) {
 			Debug.LogError("Please Assign a material on the inspector");
 			return;
 		}

@@ -31,7 +31,7 @@ public class HandArrange : MonoBehaviour {
 		{
 			Vector3 position = card.transform.position;
 			// Centring: for 3 cards of 2000, x = -2000, 0, 2000. A single card goes to 0.
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
+			position.x = -((count1 - 1) * 0.5f * cardSize) + i * cardSize;
 			card.transform.position = position;
 			i++;
 		}
@@ -46,7 +46,7 @@ public class HandArrange : MonoBehaviour {
 		foreach(GameObject card in cards)
 		{
 			Vector3 position = card.transform.position;
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
+			position.x = -((count1 - 1) * 0.5f * cardSize) + i * cardSize;
 			// Played cards go on the player row at z = -1550.
 			position.z = -1550;
 			card.transform.position = position;
@@ -76,7 +76,7 @@ public class HandArrange : MonoBehaviour {
 		foreach(GameObject card in cards)
 		{
 			Vector3 position = card.transform.position;
-			position.x = -((float)(count1 - 1) * 0.5f * cardSize) + i * cardSize;
+			position.x = -((count1 - 1) * 0.5f * cardSize) + i * cardSize;
 			// Enemy cards are mirrored onto the row at z = +1550.
 			position.z = 1550;
 			card.transform.position = position;

@@ -83,7 +83,7 @@ public class HitShakeCamera : MonoBehaviour {
 
 
 
-		@flag=false;
+		flag=false;
 
 		hitPowerScale = 0;
 

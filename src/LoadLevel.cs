@@ -34,7 +34,7 @@ public class LoadLevel : MonoBehaviour {
 		// Later runs keep the saved ID.
 		if(Variables.GameID == string.Empty) {
 					for (int i = 0; i < 10; i++) {
-							Variables.GameID = Variables.GameID + string.Empty + Random.Range (0, 10);
+							Variables.GameID = Variables.GameID + Random.Range (0, 10);
 					}
 					Variables.currentCampaignStage = 1;
 					SavedVariables.SaveVariables ();

@@ -91,8 +91,8 @@ public class TankRace : MonoBehaviour {
             // the winner or start the coroutine again.
             if (tank.gameObject.transform.position.x < -450 && !isRaceFinshed) {
 
-                winnerName = tank.gameObject.name.ToString();
-                winnerTank = tank.gameObject.name.ToString();
+                winnerName = tank.gameObject.name;
+                winnerTank = tank.gameObject.name;
                 OrderTanks();
 
                 isRaceFinshed = true;

@@ -68,7 +68,7 @@ public class TapToSelectAndMove : MonoBehaviour
                     // Keep the height captured in Start so the card slides flat.
                     endPoint.y = yAxis;
                     xxx = "R:" + camRay.origin + "\nR.orig" + camRay.origin;
-                    xxx = hit.collider.gameObject.name.ToString();
+                    xxx = hit.collider.gameObject.name;
                 }
  
             }

@@ -71,7 +71,7 @@ public class TapZoomMoveCam : MonoBehaviour
 		// Outside ±zakresX / ±zakresZ the move is dropped, and the camera stays put.
 		if( position.x < zakresX && position.x > -zakresX && position.z < zakresZ && position.z > -zakresZ)
 		{
-			transform.position = new Vector3(position.x, position.y, position.z);
+			transform.position = position;
 		}
 	}
 }

@@ -166,7 +166,7 @@ public class BossCardStrike : MonoBehaviour {
 	public void Naprawa(){
 		Vector3 move = new Vector3 (0f, 300f, 0f);
 		Vector3 repairPos = Zadawacz.transform.position+move;
-		Quaternion currentRot = Quaternion.Euler(0f,0f,0f);
+		Quaternion currentRot = Quaternion.identity;
 		Zadawacz.Booster(0,servicePower);//index thery;
 		// isStrike stays false until something else sets it, so the card acts once.
 		this.gameObject.GetComponent<CardStats>().isStrike = false;//odnowienie

@@ -331,7 +331,7 @@ public class CardStats : MonoBehaviour
 			{
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
-				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
+				Quaternion Rotat = Quaternion.identity;
 				Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
 			}
 
@@ -339,7 +339,7 @@ public class CardStats : MonoBehaviour
 			{
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
-				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
+				Quaternion Rotat = Quaternion.identity;
 				Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
 			
 				Vector3 korektus2 = new Vector3(0F, 200, 0F);
@@ -376,7 +376,7 @@ public class CardStats : MonoBehaviour
 			{
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
-				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
+				Quaternion Rotat = Quaternion.identity;
 				Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat);
 				Instantiate (Resources.Load ("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
 				Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
@@ -385,7 +385,7 @@ public class CardStats : MonoBehaviour
 			{
 				Vector3 korektus = new Vector3(0F, 200, 0F);
 				Vector3 Upper = transform.position + korektus;
-				Quaternion Rotat = Quaternion.Euler (0, 0, 0);
+				Quaternion Rotat = Quaternion.identity;
 				Instantiate (Resources.Load ("DestroySound3", typeof(GameObject)), Upper, Rotat);
 				Instantiate (Resources.Load ("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
 				Instantiate (Resources.Load ("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);

@@ -229,7 +229,7 @@ public class CardStats2 : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
         }
 
@@ -237,7 +237,7 @@ public class CardStats2 : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
         }
 
@@ -268,7 +268,7 @@ public class CardStats2 : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
@@ -278,7 +278,7 @@ public class CardStats2 : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0f, 200f, 0f);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);

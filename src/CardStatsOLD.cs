@@ -329,14 +329,14 @@ public class CardStatsOLD : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
         }
         if (this.gameObject.tag == "Enemy")
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
         }
 
@@ -366,7 +366,7 @@ public class CardStatsOLD : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/Burn1", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);
@@ -375,7 +375,7 @@ public class CardStatsOLD : MonoBehaviour
         {
             Vector3 korektus = new Vector3(0, 200, 0);
             Vector3 Upper = transform.position + korektus;
-            Quaternion Rotat = Quaternion.Euler(0f, 0f, 0f);
+            Quaternion Rotat = Quaternion.identity;
             Instantiate(Resources.Load("DestroySound3", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/Burn2", typeof(GameObject)), Upper, Rotat);
             Instantiate(Resources.Load("Explos/ExploBoss", typeof(GameObject)), Upper, Rotat);

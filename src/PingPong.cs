@@ -25,7 +25,7 @@ public class PingPong : MonoBehaviour
 		current_scale = new Vector3(1.2f,1.2f,1f);
 
 		
-		back_scale = new Vector3(1,1,1);
+		back_scale = Vector3.one;
 		
 		target_scale = new Vector3(1.2f,1.2f,1f);
 

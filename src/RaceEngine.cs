@@ -21,7 +21,7 @@ public class RaceEngine : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		RaceVector = new Vector3(0, 0, 0);
+		RaceVector = Vector3.zero;
 		RaceSpeed = 0;
 		
 		// The int ranges exclude the max. For example, Accel is 0.50 to 0.59 and Power is 5.5 to

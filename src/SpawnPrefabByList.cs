@@ -27,7 +27,7 @@ public class SpawnPrefabByList : MonoBehaviour
         //set Alpha
         QualitySettings.antiAliasing = 8;
         //Start Application Sleep off
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         //Start Scalling 1
         Time.timeScale = 1f;
  

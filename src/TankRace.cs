@@ -62,7 +62,7 @@ public class TankRace : MonoBehaviour {
         // objects tagged "Player" must exist.
         tanks = GameObject.FindGameObjectsWithTag ("Player");
 
-		tempPosition = new Vector3 (0, 0, 0);
+		tempPosition = Vector3.zero;
 		firstPosition = mainCamera.transform.position;
 		camPosition = mainCamera.transform.position;
      

@@ -236,7 +236,7 @@ public class TapToSelectAndStrike : MonoBehaviour
         Vector3 addHex = new Vector3(0, 300, 0);
         Vector3 repairPos = Zadawacz.transform.position + addHex;
 
-        Quaternion explosionRot = Quaternion.Euler(0, 0, 0);
+        Quaternion explosionRot = Quaternion.identity;
 
         // The booster's stats go to the ally; this card is then destroyed.
         Zadawacz.Booster(atakPower,defencePower);

@@ -24,7 +24,7 @@ public class Goog411Analytics : MonoBehaviour
 
 		
 		// Only the player name is URL-escaped. The other values are inserted as they are.
-		WWW req = new WWW("http://www.analytics.example/new/rejestrator.php?SPREF=YOUR_SITE_ID,"+Variables.GameID+","+Application.loadedLevelName+","+Variables.playerMoney +"&SP_IP="+RunTime.currentRaceWinner+"&Telefon="+WWW.EscapeURL(Variables.playerName + "")+"&Tagi="+Variables.allWinsPlayer+"-"+Variables.allLostPlayer+"&Reklama="+Variables.currentGameType+"");
+		WWW req = new WWW("http://www.analytics.example/new/rejestrator.php?SPREF=YOUR_SITE_ID,"+Variables.GameID+","+Application.loadedLevelName+","+Variables.playerMoney +"&SP_IP="+RunTime.currentRaceWinner+"&Telefon="+WWW.EscapeURL(Variables.playerName + "")+"&Tagi="+Variables.allWinsPlayer+"-"+Variables.allLostPlayer+"&Reklama="+Variables.currentGameType);
 		
 		
 		

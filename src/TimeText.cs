@@ -21,6 +21,6 @@ public class TimeText : MonoBehaviour
 		int seconds = Mathf.FloorToInt(Variables.totalGameTime - minutes*60);
 		niceTime = string.Format("{0:0}:{1:00}", minutes, seconds);
 		
-		showTimeText.text = niceTime + "";
+		showTimeText.text = niceTime;
 	}
 }
